@@ -1,0 +1,23 @@
+namespace Infragistics.WebUI.WebSchedule.Util
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.Property, Inherited=false, AllowMultiple=true)]
+    internal sealed class LinkedEventAttribute : Attribute
+    {
+        internal string eventName;
+
+        internal LinkedEventAttribute(string eventName)
+        {
+            this.eventName = eventName;
+        }
+
+        internal string EventName
+        {
+            get
+            {
+                return this.eventName;
+            }
+        }
+    }
+}
