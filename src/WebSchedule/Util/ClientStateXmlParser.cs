@@ -71,7 +71,7 @@ namespace Infragistics.WebUI.WebSchedule.Util
                         PropertyDescriptor childDescriptor = TypeDescriptor.GetProperties(currentObj).Find(childNode.Name, ignoreCase);
                         if (childDescriptor != null)
                         {
-                            ProcessXmlData(control, childNode, childDescriptor.GetValue(currentObj));
+                            ProcessXmlData(control, childNode, childDescriptor.GetValue(currentObj), ignoreCase);
                         }
                     }
                 }
