@@ -8,8 +8,6 @@ namespace Infragistics.WebUI.WebSchedule
 	/// <summary>
 	/// A text box with a drop-down <see cref="WebCalendar"/> for choosing a date.
 	/// </summary>
-	[ParseChildren(true)]
-	[PersistChildren(false)]
 	public class WebDateChooser : WebControl
 	{
 		internal WebCalendar calendar;
