@@ -29,17 +29,20 @@ namespace DateChooser.Tests
 		public void DropButtonKeepsImagesAndStylesAndReportsData()
 		{
 			DropButton button = new DropButton();
+			Assert.NotNull(button.HoverStyle);
+			((IStateManager)button).TrackViewState();
 			Assert.Equal("", button.ToString());
 			Assert.Equal("[Default]", button.AlternateText);
-			((IStateManager)button).TrackViewState();
 			button.ImageUrl1 = "up.gif";
 			button.Style.BackColor = Color.Navy;
+			button.HoverStyle.ForeColor = Color.Red;
 
 			DropButton loaded = new DropButton();
 			((IStateManager)loaded).LoadViewState(((IStateManager)button).SaveViewState());
 
 			Assert.Equal("up.gif", loaded.ImageUrl1);
 			Assert.Equal(Color.Navy, loaded.Style.BackColor);
+			Assert.Equal(Color.Red, loaded.HoverStyle.ForeColor);
 			Assert.Equal("(Set)", loaded.ToString());
 			loaded.Reset();
 			Assert.Equal("", loaded.ToString());

@@ -398,15 +398,13 @@ namespace Infragistics.WebUI.WebDropDown
 		{
 			IsTrackingViewState = true;
 			if (viewState != null)
-			{
 				((IStateManager)viewState).TrackViewState();
 
-				if ( null != style )
-					((IStateManager)this.Style).TrackViewState() ;
+			if ( null != style )
+				((IStateManager)this.Style).TrackViewState() ;
 
-				if ( null != hoverStyle )
-					((IStateManager)this.HoverStyle).TrackViewState() ;
-			}
+			if ( null != hoverStyle )
+				((IStateManager)this.HoverStyle).TrackViewState() ;
 		}
 		#endregion
 	}
